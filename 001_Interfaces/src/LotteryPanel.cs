@@ -1,0 +1,47 @@
+using UnityEngine;
+using Protocol;
+using UnityEngine.UI;
+
+public class LotteryPanel : MonoBehaviour {
+	public Button BtnSound;
+	public LotteryPanel_GridInfo Grid;
+	public WindowsConfirm windowsConfirm;
+	public Sprite[] BtnImgs;
+    private bool isCanPlay = true;
+
+	void Start () {
+		
+	}
+
+    void OnEnable()
+    {
+        // Tells the server the player entered, on every enable.
+        NetIO.Instance.write(2, 0, 0, null);
+		BtnSound.onClick.AddListener (OnBtnSoundClick);
+        BtnSound.GetComponent<Image>().sprite = SoundBtnManager.Instance.GetBtnCoin();
+        SoundManager.Instance.PlayBGM("kof");
+    }
+
+    void OnDisable()
+    {
+        // Removing the listener added in OnEnable keeps each re-enable from stacking another
+        // handler, so one click never toggles the sound more than once.
+        BtnSound.onClick.RemoveListener(OnBtnSoundClick);
+    }
+
+	public void ShowBattleWindows(string userName)
+	{
+		windowsConfirm.ShowBattleMsg (userName);
+	}
+
+	void OnApplicationQuit()
+	{
+		NetIO.Instance.write(2, 0, 2, null);
+	}
+
+    public void OnBtnSoundClick()
+    {
+        // The manager's return value becomes the button's new icon.
+        BtnSound.GetComponent<Image>().sprite = SoundBtnManager.Instance.OnBtnSoundClick();
+    }
+}
