@@ -17,8 +17,8 @@ public class BattlePanelMediator : Mediator
     public BattlePanel battlePanel;
 
     /// <summary>
-    /// itemCoin is this player's coin from the latest result and lastCoin is the one before it.
-    /// Both start at 0, so the first result is compared against 0.
+    /// itemCoin is this player's coin from the latest result and lastCoin is the one before it,
+    /// the coin on entering the room for the first result.
     /// </summary>
     private int itemCoin = 0;
     private int lastCoin = 0;
@@ -89,6 +89,8 @@ public class BattlePanelMediator : Mediator
             battlePanel = go.GetComponent<BattlePanel>();
         }
         battlePanel.InitGame(userList);
+        BattleRoomDTO mySeat = userList.Find(seat => seat.UserName == CommondMsg.Instance.MyName);
+        lastCoin = mySeat != null ? mySeat.Coin : lastCoin;
         // The rival's spinning coin stays visible until the opponent's bet notice hides it in
         // GetBetHandle.
         battlePanel.RivalPanel.ShowOrHideRotationCoin(true, 1000);

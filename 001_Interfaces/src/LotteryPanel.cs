@@ -1,5 +1,5 @@
 using UnityEngine;
-using Protocol;
+using GameProtocol;
 using UnityEngine.UI;
 
 public class LotteryPanel : MonoBehaviour {
