@@ -158,16 +158,6 @@ namespace UnityEngine
         public Transform parent;
         internal List<Transform> children = new List<Transform>();
 
-        public int childCount
-        {
-            get { return children.Count; }
-        }
-
-        public Transform GetChild(int index)
-        {
-            return children[index];
-        }
-
         public Transform Find(string childName)
         {
             return children.FirstOrDefault(c => c.gameObject.name == childName);
@@ -308,11 +298,10 @@ namespace UnityEngine
     public class AudioSource : Component
     {
         public AudioClip clip;
-        public bool loop, mute, isPlaying;
+        public bool loop, mute;
 
         public void Play()
         {
-            isPlaying = true;
             if (!mute)
             {
                 Console.WriteLine("sound: " + clip.name + (loop ? " (loop)" : ""));
@@ -321,7 +310,7 @@ namespace UnityEngine
 
         public void Stop()
         {
-            isPlaying = false;
+            Console.WriteLine("sound: " + clip.name + " stops");
         }
 
         public void PlayOneShot(AudioClip oneShot)
