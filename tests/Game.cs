@@ -157,10 +157,10 @@ public static class Game
     /// <summary>
     /// alice challenges bob, bob accepts, and both wait on the battle screen.
     /// </summary>
-    public static Proc[] Battle(out Proc server)
+    public static Proc[] Battle()
     {
         int port;
-        server = Server(out port);
+        Server(out port);
         Proc alice = Player(port, "alice");
         Proc bob = Player(port, "bob");
         alice.WaitFor("Grid/bob/BtnBattle");

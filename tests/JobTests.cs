@@ -95,8 +95,7 @@ public class JobTests : IDisposable
     [Fact]
     public void BattleStart_ShowsBothSides_SpinsTheRivalCoin_PlaysMusic()
     {
-        Proc server;
-        Proc[] players = Game.Battle(out server);
+        Proc[] players = Game.Battle();
         players[0].WaitFor("(loop)", "tex_MyUserName \"alice\"", "tex_MyCoin \"1000\"", "tex_MyBankerPlayer \"挑战方\"",
             "tex_RivelUserName \"bob\"", "tex_RivelCoin \"1000\"", "tex_RivelBankerPlayer \"接受方\"", "RivalPanel/RotationCoin/ImgCoin");
         players[1].WaitFor("(loop)", "tex_MyUserName \"bob\"", "tex_MyBankerPlayer \"接受方\"", "tex_RivelUserName \"alice\"",
@@ -106,8 +105,7 @@ public class JobTests : IDisposable
     [Fact]
     public void BetAndResult_EachSeesTheRivalsPick_NewCoins_WinOrLose_ThenContinue()
     {
-        Proc server;
-        Proc[] players = Game.Battle(out server);
+        Proc[] players = Game.Battle();
         Proc alice = players[0], bob = players[1];
         alice.Do("toggle tog_Up", "click BtnConfirm");
         alice.WaitFor("MyPanel/RotationCoin/ImgCoin");
@@ -127,8 +125,7 @@ public class JobTests : IDisposable
     [Fact]
     public void Continue_RestoresThePicks_AndTheRivalSeesTheCoinSpin()
     {
-        Proc server;
-        Proc[] players = Game.Battle(out server);
+        Proc[] players = Game.Battle();
         Proc alice = players[0], bob = players[1];
         alice.Do("toggle tog_Up", "click BtnConfirm");
         bob.WaitFor("对方已经选择完毕");
@@ -146,8 +143,7 @@ public class JobTests : IDisposable
     [Fact]
     public void Rules_OpenOnTop_AndBackClosesThem()
     {
-        Proc server;
-        Proc alice = Game.Battle(out server)[0];
+        Proc alice = Game.Battle()[0];
         alice.Do("click BtnRule");
         string screen = alice.WaitFor("Canvas/RulePanel/BtnBack");
         Assert.True(screen.LastIndexOf("Canvas/RulePanel") > screen.LastIndexOf("Canvas/BattlePanel"));
@@ -158,8 +154,7 @@ public class JobTests : IDisposable
     [Fact]
     public void LeaveBattle_TakesThePlayerToTheLobby_AndClearsTheRivalsSide()
     {
-        Proc server;
-        Proc[] players = Game.Battle(out server);
+        Proc[] players = Game.Battle();
         players[0].Do("click BattlePanel/BtnExit");
         players[0].WaitFor("Canvas/LotteryPanel/Grid");
         players[1].WaitFor("对方已经退出游戏", "tex_RivelUserName \"\"", "tex_RivelCoin \"\"", "tex_MyUserName \"bob\"");

@@ -9,11 +9,10 @@ namespace PureMVC.Patterns
 {
     public class Notification : INotification
     {
-        public Notification(string name, object body = null, string type = null)
+        public Notification(string name, object body)
         {
             Name = name;
             Body = body;
-            Type = type;
         }
 
         public string Name { get; private set; }
