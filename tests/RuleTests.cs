@@ -149,6 +149,7 @@ public class RuleTests
         panel.MyPanel.BtnConfirm.onClick.Invoke();
         Assert.Contains("Error: 两个按钮都没选中", client.Log());
         Assert.Empty(client.Sent());
+        Assert.True(panel.MyPanel.tog_Up.gameObject.activeSelf && panel.MyPanel.tog_Down.gameObject.activeSelf && panel.MyPanel.BtnConfirm.gameObject.activeSelf);
         panel.MyPanel.tog_Up.isOn = panel.MyPanel.tog_Down.isOn = true;
         panel.MyPanel.OnBtnConfirmClick();
         SocketModel bet = Assert.Single(client.Sent());

@@ -52,6 +52,7 @@ public class BattlePanel_MyPanel : MonoBehaviour
         else
         {
             Debug.LogError("两个按钮都没选中,出错提示");
+            return;
         }
 
         ShowOrHideBtn(false);
