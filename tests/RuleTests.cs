@@ -121,9 +121,15 @@ public class RuleTests
     public void Result_PlaysWinOnlyWhenTheCoinRoseSinceTheLastResult()
     {
         client.Battle("x", "me");
-        client.Reply(Protocol.TYPE_BATTLEGAME, BattleProtocol.BATTLE_BET_RESULT, Client.Seats("x", 900, "me", 1100));
+        client.Reply(Protocol.TYPE_BATTLEGAME, BattleProtocol.BATTLE_BET_RESULT, Client.Seats("x", 1100, "me", 900));
+        Assert.Contains("sound: Sound/Lose", client.Log());
+        client.Reply(Protocol.TYPE_BATTLEGAME, BattleProtocol.BATTLE_BET_RESULT, Client.Seats("x", 1050, "me", 950));
         Assert.Contains("sound: Sound/Win", client.Log());
-        client.Reply(Protocol.TYPE_BATTLEGAME, BattleProtocol.BATTLE_BET_RESULT, Client.Seats("x", 900, "me", 1100));
+        client.Reply(Protocol.TYPE_BATTLEGAME, BattleProtocol.BATTLE_BET_RESULT, Client.Seats("x", 1050, "me", 950));
+        Assert.Contains("sound: Sound/Lose", client.Log());
+        // A new game's first result is weighed against its own start, not the last game's 950.
+        client.Battle("x", "me");
+        client.Reply(Protocol.TYPE_BATTLEGAME, BattleProtocol.BATTLE_BET_RESULT, Client.Seats("x", 1020, "me", 980));
         Assert.Contains("sound: Sound/Lose", client.Log());
     }
 
