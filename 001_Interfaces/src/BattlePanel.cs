@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
+using GameProtocol;
 using GameProtocol.dto;
 
 /// <summary>
@@ -66,7 +67,7 @@ public class BattlePanel : MonoBehaviour
     {
         // This only sends the request. The switch back to the lobby happens in
         // BattlePanelMediator.GetExit when Msg_GetBattleGameExitMsg arrives.
-        NetIO.Instance.write(4,0,21, null);
+        NetIO.Instance.write(Protocol.TYPE_BATTLEGAME, 0, BattleProtocol.BATTLE_EXIT_CREQ, null);
     }
 
     /// <summary>
@@ -76,7 +77,7 @@ public class BattlePanel : MonoBehaviour
     {
         // Start runs once per panel instance, so the entry request goes out each time the panel is
         // newly loaded, not on every re-enable.
-        NetIO.Instance.write(4, 0, 0, null);
+        NetIO.Instance.write(Protocol.TYPE_BATTLEGAME, 0, BattleProtocol.BATTLE_ENTER_CREQ, null);
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using GameProtocol;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -41,12 +42,12 @@ public class BattlePanel_MyPanel : MonoBehaviour
         // false.
         if (tog_Up.isOn)
         {
-            NetIO.Instance.write(4, 0, 11, true);
+            NetIO.Instance.write(Protocol.TYPE_BATTLEGAME, 0, BattleProtocol.BATTLE_BET_CREQ, true);
             ShowOrHideRotationCoin(true, 2);
         }
         else if (tog_Down.isOn)
         {
-            NetIO.Instance.write(4, 0, 11, false);
+            NetIO.Instance.write(Protocol.TYPE_BATTLEGAME, 0, BattleProtocol.BATTLE_BET_CREQ, false);
             ShowOrHideRotationCoin(true, 1);
         }
         else
@@ -67,7 +68,7 @@ public class BattlePanel_MyPanel : MonoBehaviour
         ShowOrHideBtn(true);
         this.BtnContinue.gameObject.SetActive(false);
         RotationCoin.HideGameObject();
-        NetIO.Instance.write(4, 0, 31, null);
+        NetIO.Instance.write(Protocol.TYPE_BATTLEGAME, 0, BattleProtocol.BATTLE_BET_CONTINUE_CREQ, null);
     }
 
     private void ShowOrHideBtn(bool b)

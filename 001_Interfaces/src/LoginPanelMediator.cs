@@ -1,3 +1,4 @@
+using GameProtocol;
 using GameProtocol.dto;
 using PureMVC.Interfaces;
 using PureMVC.Patterns;
@@ -73,7 +74,7 @@ public class LoginPanelMediator : Mediator
             UserDTO user = new UserDTO();
             user.name = loginPanel.IpfUserName.text;
 
-            NetIO.Instance.write(0, 0, 0, user);
+            NetIO.Instance.write(Protocol.TYPE_LOGIN, 0, LoginProtocol.LOGIN_CREQ, user);
         }
         else
         {

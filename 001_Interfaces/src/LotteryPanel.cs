@@ -16,7 +16,7 @@ public class LotteryPanel : MonoBehaviour {
     void OnEnable()
     {
         // Tells the server the player entered, on every enable.
-        NetIO.Instance.write(2, 0, 0, null);
+        NetIO.Instance.write(Protocol.TYPE_HALL, 0, HallProtocol.ENTER_ALL_CREQ, null);
 		BtnSound.onClick.AddListener (OnBtnSoundClick);
         BtnSound.GetComponent<Image>().sprite = SoundBtnManager.Instance.GetBtnCoin();
         SoundManager.Instance.PlayBGM("kof");
@@ -36,7 +36,7 @@ public class LotteryPanel : MonoBehaviour {
 
 	void OnApplicationQuit()
 	{
-		NetIO.Instance.write(2, 0, 2, null);
+		NetIO.Instance.write(Protocol.TYPE_HALL, 0, HallProtocol.LEAVE_CREQ, null);
 	}
 
     public void OnBtnSoundClick()

@@ -1,3 +1,4 @@
+using GameProtocol;
 using GameProtocol.dto;
 using UnityEngine;
 using UnityEngine.UI;
@@ -36,7 +37,7 @@ public class Toggle_Item : MonoBehaviour
     private void OnBtnBattleClick()
     {
         // ItemName is sent as it stands, so SetTexName must have run before the button is clicked.
-        NetIO.Instance.write(2, 0, 31, ItemName);
+        NetIO.Instance.write(Protocol.TYPE_HALL, 0, HallProtocol.BATTLE_CREQ, ItemName);
         SoundManager.Instance.PlaySound("Ding");
     }
 
