@@ -35,7 +35,7 @@ public class BattlePanel : MonoBehaviour
         BtnExit.onClick.AddListener(OnBtnExitClick);
 
         //修改音乐按钮为当前状态
-        BtnSound.GetComponent<Image>().sprite = SoundBtnManager.Instance.GetBtnCoin();
+        BtnSound.GetComponent<Image>().sprite = SoundBtnManager.Instance.GetBtnIcon();
         // Background music runs only while the panel is enabled, because OnDisable stops it.
         SoundManager.Instance.PlayBGMRandom();
 

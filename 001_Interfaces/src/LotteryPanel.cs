@@ -18,7 +18,7 @@ public class LotteryPanel : MonoBehaviour {
         // Tells the server the player entered, on every enable.
         NetIO.Instance.write(Protocol.TYPE_HALL, 0, HallProtocol.ENTER_ALL_CREQ, null);
 		BtnSound.onClick.AddListener (OnBtnSoundClick);
-        BtnSound.GetComponent<Image>().sprite = SoundBtnManager.Instance.GetBtnCoin();
+        BtnSound.GetComponent<Image>().sprite = SoundBtnManager.Instance.GetBtnIcon();
         SoundManager.Instance.PlayBGM("kof");
     }
 

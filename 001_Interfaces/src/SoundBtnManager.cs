@@ -11,7 +11,7 @@ public class SoundBtnManager : Singleton<SoundBtnManager>
     /// <summary>
     /// 当前声音状态的按钮图标
     /// </summary>
-    public Sprite GetBtnCoin()
+    public Sprite GetBtnIcon()
     {
         return SoundManager.Instance.IsSoundOn ? imgSoundOn : imgSoundOff;
     }
@@ -22,6 +22,6 @@ public class SoundBtnManager : Singleton<SoundBtnManager>
     public Sprite OnBtnSoundClick()
     {
         SoundManager.Instance.IsSoundOn = !SoundManager.Instance.IsSoundOn;
-        return GetBtnCoin();
+        return GetBtnIcon();
     }
 }
