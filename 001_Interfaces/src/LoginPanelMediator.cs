@@ -41,12 +41,12 @@ public class LoginPanelMediator : Mediator
         {
             case UINotes.Msg_InitLoginPanel:
                 Debug.Log("接收到命令,开始启动登陆窗口");
-                InitUserListMediator();
+                InitLoginPanel();
                 break;
         }
     }
     //初始化
-    internal void InitUserListMediator()
+    internal void InitLoginPanel()
     {
         // m_mediatorName is set to NAME again before the panel is loaded.
         m_mediatorName = NAME;
