@@ -1,5 +1,5 @@
 // Stand-in for PureMVC's runtime classes, which no registry serves: written fresh against the
-// project's own interfaces (001_Interfaces/src/PureMVC/Interfaces), with only what the game calls.
+// project's own interfaces (Interfaces/src/PureMVC/Interfaces), with only what the game calls.
 using System;
 using System.Collections.Generic;
 using System.Linq;
